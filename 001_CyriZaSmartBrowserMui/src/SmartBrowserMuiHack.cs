@@ -1,0 +1,10 @@
+namespace CyriZa.SmartBrowser.Mui
+{
+    /// <summary>
+    /// Has no members; only its public parameterless constructor is declared.
+    /// </summary>
+    public class SmartBrowserMuiHack
+    {
+        public SmartBrowserMuiHack() { }
+    }
+}

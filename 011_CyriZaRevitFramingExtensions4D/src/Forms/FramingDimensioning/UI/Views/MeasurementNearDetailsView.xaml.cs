@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for MeasurementNearDetailsView.xaml
+    /// </summary>
+    public partial class MeasurementNearDetailsView : UserControl
+    {       
+        /// <summary>
+        /// Layout and bindings are defined in XAML only; there is no state.
+        /// </summary>
+        public MeasurementNearDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}
