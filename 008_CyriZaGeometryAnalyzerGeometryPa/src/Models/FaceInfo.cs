@@ -1,0 +1,8 @@
+namespace CyriZa.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One face of a parsed element.
+/// </summary>
+public class FaceInfo
+{
+}
