@@ -1,6 +1,7 @@
 // Stand-in for the Revit API's user interface (Autodesk.Revit.UI), the host program: a dialog is not drawn,
 // it is kept in TaskDialog.Shown for the host to read back.
 using System.Collections.Generic;
+using Autodesk.Revit.ApplicationServices;
 
 namespace Autodesk.Revit.UI
 {
@@ -19,5 +20,10 @@ namespace Autodesk.Revit.UI
             Shown.Add(title + ": " + mainInstruction);
             return TaskDialogResult.Close;
         }
+    }
+
+    public class UIControlledApplication
+    {
+        public ControlledApplication ControlledApplication { get; } = new ControlledApplication();
     }
 }

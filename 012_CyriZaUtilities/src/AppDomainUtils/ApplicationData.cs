@@ -3,7 +3,6 @@ using CyriZa.ProgressBar;
 using CyriZa.Utilities.SerializationUtils;
 using CyriZa.Utilities.WebUtils;
 using CyriZa.Utilities.FileUtils;
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using System;

@@ -1,0 +1,16 @@
+using System;
+using System.IO;
+
+namespace CyriZa.Utilities.FileUtils
+{
+    public static class FileInfoUtils
+    {
+        public static DateTime GetCreationTime(string path) => File.GetCreationTime(path);
+
+        public static DateTime GetLastWriteTime(string path) => File.GetLastWriteTime(path);
+
+        public static void SetCreationTime(string path, DateTime time) => File.SetCreationTime(path, time);
+
+        public static void SetLastWriteTime(string path, DateTime time) => File.SetLastWriteTime(path, time);
+    }
+}
