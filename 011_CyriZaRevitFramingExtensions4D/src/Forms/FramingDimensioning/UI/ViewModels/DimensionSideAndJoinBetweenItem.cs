@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Tallenex.Mui;
+using Ac.Mui;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
 using CyriZa.Revit.FramingExtensions4D.Annotations;
 

@@ -4,7 +4,7 @@ using CyriZa.Common.Model;
 using CyriZa.CommonControls.UI;
 using CyriZa.CommonControls.UI.DisplayModel;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
-using Tallenex.Mui;
+using Ac.Mui;
 
 namespace CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 
