@@ -1,0 +1,8 @@
+namespace CyriZa.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,24 @@
+namespace CyriZa.DataAnalytics
+{
+    /// <summary>
+    /// One usage event: what happened, where, and how many times.
+    /// </summary>
+    public class TelemetryEvent
+    {
+        private TelemetryEvent(string name, string source, int count)
+        {
+            Name = name;
+            Source = source;
+            Count = count;
+        }
+
+        public string Name { get; }
+        public string Source { get; }
+        public int Count { get; }
+
+        public static TelemetryEvent Create(string name, string source, int count)
+        {
+            return new TelemetryEvent(name, source, count);
+        }
+    }
+}
