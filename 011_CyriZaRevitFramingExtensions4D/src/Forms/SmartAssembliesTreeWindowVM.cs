@@ -1,5 +1,4 @@
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
-using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Commands.Dimensioning;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 using CyriZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;

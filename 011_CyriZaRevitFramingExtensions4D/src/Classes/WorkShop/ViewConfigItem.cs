@@ -1,5 +1,4 @@
 using CyriZa.ElementUtils;
-using CyriZa.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using CyriZa.Revit.FramingExtensions4D.Resources.ML;
 using CyriZa.WorkshopDrawings.Assembly.Log;
 using Autodesk.Revit.DB;

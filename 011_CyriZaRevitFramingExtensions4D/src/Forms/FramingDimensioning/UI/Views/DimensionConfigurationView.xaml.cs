@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.Logic.Builders;
 
 namespace CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {

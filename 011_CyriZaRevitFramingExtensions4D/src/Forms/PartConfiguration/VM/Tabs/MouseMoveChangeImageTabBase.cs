@@ -1,6 +1,5 @@
 using System;
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
-using CyriZa.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using CyriZa.Wpf.Extensions.Base;
 using CyriZa.Wpf.Extensions.EventsHandlers.WeakAction;
 
@@ -22,6 +21,10 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         }
 
         public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
+        {
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
         {
         }
 

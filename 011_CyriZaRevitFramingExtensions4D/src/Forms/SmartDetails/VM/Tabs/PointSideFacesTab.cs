@@ -3,12 +3,8 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
-using CyriZa.Revit.FramingExtensions4D.Analytical.Base;
-using CyriZa.Revit.FramingExtensions4D.Classes.Commands;
 using CyriZa.Revit.FramingExtensions4D.Classes.Utils;
 using CyriZa.Wpf.Extensions.EventsHandlers.WeakAction;
-using static CyriZa.Revit.FramingExtensions4D.Analytical.Base.AnalyticalSideFacesCoordinates;
-using static CyriZa.Revit.FramingExtensions4D.Analytical.Base.AnalyticalEndFacesCoordinates;
 
 
 namespace CyriZa.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

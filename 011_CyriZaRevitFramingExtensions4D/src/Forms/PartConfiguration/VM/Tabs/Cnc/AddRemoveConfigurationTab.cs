@@ -1,5 +1,4 @@
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
-using CyriZa.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using CyriZa.Revit.FramingExtensions4D.Classes.Utils;
 using CyriZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using CyriZa.Wpf.Extensions.EventsHandlers.WeakAction;

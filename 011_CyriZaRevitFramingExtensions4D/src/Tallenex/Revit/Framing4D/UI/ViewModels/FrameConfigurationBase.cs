@@ -1,4 +1,4 @@
-using CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using static CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using CyriZa.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB.Structure;
 using System;
