@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using CyriZa.Wpf.Controls.Converters;
 using CyriZa.Wpf.Preload;
 using Xunit;
@@ -11,6 +12,10 @@ public class WpfLibrariesTests
     public void Preloader_Load_CreatesOneObjectOfEachLibrary()
     {
         Preloader.Load();
+        var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToList();
+        Assert.All(new[] { "CyriZa.Wpf.Extensions", "CyriZa.Wpf.Styles", "CyriZa.Wpf.Controls", "CyriZa.Wpf.Common", "Ac.WpfControls",
+            "CyriZa.TreeListViewControl", "CyriZa.HelpWindow", "CyriZa.Microsoft.Xaml.Behaviors", "CyriZa.DataAnalytics" },
+            name => Assert.Contains(name, loaded));
     }
 
     [Fact]
