@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
@@ -104,6 +106,17 @@ public class TabsAndDialogsTests : IDisposable
         Assert.Equal("PointEndFacesTab", tab.TAG);
         Assert.Equal("pack://application:,,,/CyriZa.Revit.FramingExtensions4D;component\\Forms\\SmartDetails\\Resources\\Images\\Tabs\\PointEndFacesTree_Tab1_2D_DE.png", tab.TabInnerImage);
         Assert.False(tab.CanRemoveTab);
+    }
+
+    [Fact]
+    public void SmartAssembliesTemplates_HoldATemplateForEveryTab()
+    {
+        var vm = new SmartAssembliesTreeWindowVM(new SmartAssembliesSettingsVM());
+        XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
+        var keys = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates.xaml")).Root
+            .Elements().Where(e => e.Name.LocalName == "DataTemplate").Select(e => (string)e.Attribute(x + "Key")).ToList();
+
+        Assert.All(vm.TreeNodes.SelectMany(n => n.TabsProvider), tab => Assert.Contains(tab.TAG, keys));
     }
 
     [Fact]
