@@ -242,9 +242,11 @@ public class FramingTreeTests : IDisposable
         Assert.Equal("A-Section 31", view.Name);
         Assert.Equal("The assembly view could not be named \"A-Section 3\".", AssemblyErrorLoger.Items.Single().Message);
 
-        item.SetViewName(view, "Section 3", "A-", addErrorsToLog: false);
+        Assert.False(item.SetViewName(view, "Section 3", "A-", addErrorsToLog: false));
         Assert.Equal("A-Section 31", view.Name);
         Assert.Single(AssemblyErrorLoger.Items);
+        Assert.False(item.SetViewName(view, "Section 3", "A-"));
+        Assert.Equal(2, AssemblyErrorLoger.Items.Count);
         Assert.True(item.SetViewName(null, "x"));
     }
 

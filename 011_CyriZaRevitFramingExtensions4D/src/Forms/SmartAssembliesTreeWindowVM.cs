@@ -45,7 +45,6 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms
             // This attaches VisibilityMainElement's own handler, not this view model's, so
             // visibility changes do not refresh tab previews here.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only items present now are subscribed. Items added to Priority later will not
             // refresh the previews.

@@ -35,7 +35,7 @@ public class TreeNodesInfoVM
         FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
         "pack://application:,,,/CyriZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
         "WindowFraming",
-        "pack://application:,,,/CyriZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        "OpeningFrame");
     private TreeNodeInfoVM _doorFraming = new(
         FramingLocalizationUtils.GetString("globalCaptionDoorFraming"),
         "pack://application:,,,/CyriZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",

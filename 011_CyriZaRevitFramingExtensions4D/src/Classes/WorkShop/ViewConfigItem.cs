@@ -61,7 +61,8 @@ namespace CyriZa.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        try { view.SetViewName(viewNamePrefix + name); }
+                        catch { }
                     }
 
                     // Success means only the exact requested name. A view that ends up under a
@@ -75,7 +76,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
             return true;
         }
 
