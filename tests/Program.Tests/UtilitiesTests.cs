@@ -106,6 +106,10 @@ public class ApplicationDataTests : IDisposable
         File.WriteAllText(existing, "x");
         ApplicationData.GetFileName("a:b.xml", ApplicationData.FileExistsAction.Delete);
         Assert.False(File.Exists(existing));
+
+        var inFolder = ApplicationData.GetFileNameInFolder("sub\\c.xml", _appData, ApplicationData.FileExistsAction.None);
+        File.WriteAllText(inFolder, "x");
+        Assert.Equal(Path.Combine(_appData, "sub", "c.xml"), inFolder.Replace('\\', '/'));
     }
 
     [Fact]
@@ -161,7 +165,7 @@ public class ColorRGBTests
     [InlineData(3.0 / 6, 0, 255, 255)]
     [InlineData(4.0 / 6, 0, 0, 255)]
     [InlineData(5.0 / 6, 255, 0, 255)]
-    [InlineData(1.0, 128, 128, 128)]
+    [InlineData(1.0, 255, 0, 0)]
     public void FromHSL_PicksTheSextantOfTheHue(double hue, byte r, byte g, byte b)
     {
         var color = ColorRGB.FromHSL(hue, 1.0, 0.5);

@@ -247,18 +247,16 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             var path = Folder;
             if (!Directory.Exists(path))
-            {
                 Directory.CreateDirectory(path);
-                // Only the folders named inside FileName are added, and only when Folder itself
-                // did not exist yet; the last element, the file name, is skipped.
-                var arr = FileName.Split('\\');
-                var curPath = Folder;
-                for (var i = 0; (i < (arr.Length - 1)); i++)
-                {
-                    curPath = curPath + "\\" + arr[i];
-                    if (!Directory.Exists(curPath))
-                        Directory.CreateDirectory(curPath);
-                }
+            // The folders named inside FileName are added too; the last element, the file name,
+            // is skipped.
+            var arr = FileName.Split('\\');
+            var curPath = Folder;
+            for (var i = 0; (i < (arr.Length - 1)); i++)
+            {
+                curPath = curPath + "\\" + arr[i];
+                if (!Directory.Exists(curPath))
+                    Directory.CreateDirectory(curPath);
             }
 
             var sPath = path + "\\" + FileName;
@@ -280,7 +278,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) +
+                                var newFileName = Path.ChangeExtension(FileName, null) +
                                                   idx + Path.GetExtension(FileName);
                                 sPath = Path.Combine(path, newFileName);
                                 idx++;
@@ -294,7 +292,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) +
+                                var newFileName = Path.ChangeExtension(FileName, null) +
                                                   idx + Path.GetExtension(FileName);
                                 sPath = Path.Combine(path, newFileName);
                                 idx++;
@@ -655,10 +653,10 @@ namespace CyriZa.Utilities.AppDomainUtils
             try
             {
                 var oldFullName = ApplicationData.GetFileName(pathOld, false);
-                // An existing file at the new name is deleted first so the copy does not fail;
+                // An existing file at the new name is overwritten only by a copy that succeeds;
                 // every failure is ignored.
-                var fullName = ApplicationData.GetFileName(pathNew, true);
-                File.Copy(oldFullName, fullName);
+                var fullName = ApplicationData.GetFileName(pathNew, false);
+                File.Copy(oldFullName, fullName, true);
                 File.Delete(oldFullName);
             }
             catch (Exception ex)

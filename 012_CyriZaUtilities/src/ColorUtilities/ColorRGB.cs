@@ -107,7 +107,7 @@ namespace CyriZa.Utilities.ColorUtilities
                 m = L + L - v;
                 sv = (v - m) / v;
                 // Hue is taken as 0 to 1, so multiplying by 6 picks one of six 60-degree sextants.
-                // H=1.0 gives sextant 6, which no case matches, so the result is gray.
+                // H=1.0 gives sextant 6, the full circle, which is taken as sextant 0.
                 H *= 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
@@ -119,7 +119,7 @@ namespace CyriZa.Utilities.ColorUtilities
 
                 switch (sextant)
                 {
-                    case 0: r = v; g = mid1; b = m; break;
+                    case 0: case 6: r = v; g = mid1; b = m; break;
                     case 1: r = mid2; g = v; b = m; break;
                     case 2: r = m; g = v; b = mid1; break;
                     case 3: r = m; g = mid2; b = v; break;
