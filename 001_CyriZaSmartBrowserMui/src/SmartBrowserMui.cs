@@ -24,7 +24,7 @@ namespace CyriZa.SmartBrowser.Mui
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetString(string name, object[] arguments) =>
-            Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+            Localization.GetString(Assembly.GetExecutingAssembly(), name, arguments);
 
         /// <summary>
         /// Captions are looked up by Localization from the container alone; no assembly is passed

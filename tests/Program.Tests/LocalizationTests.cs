@@ -29,7 +29,8 @@ public class LocalizationTests
         Assert.Equal("Cancel", SmartBrowserMui.GetString("cCancel", "x"));
         Assert.Equal("Fallback", SmartBrowserMui.GetString("cMissing", "Fallback"));
         Assert.Equal("cMissing", SmartBrowserMui.GetString("cMissing"));
-        Assert.Equal("3 of 5", SmartBrowserMui.GetString("msgCount", new object[] { 3, 5 }));
+        Assert.Equal("Cancel", SmartBrowserMui.GetString("cCancel", new object[] { 3 }));
+        Assert.Equal("3 of 5", Ac.Mui.Localization.GetString(typeof(LocalizationTests).Assembly, "msgCount", new object[] { 3, 5 }));
     }
 
     [Fact]
