@@ -374,7 +374,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) + idx.ToString() + Path.GetExtension(FileName);
+                                var newFileName = Path.ChangeExtension(FileName, null) + idx.ToString() + Path.GetExtension(FileName);
                                 sPath = Path.Combine(path, newFileName);
                                 idx++;
                             }
@@ -387,7 +387,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) + idx.ToString() + Path.GetExtension(FileName);
+                                var newFileName = Path.ChangeExtension(FileName, null) + idx.ToString() + Path.GetExtension(FileName);
                                 sPath = Path.Combine(path, newFileName);
                                 idx++;
                             }
@@ -498,7 +498,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) + idx.ToString() + Path.GetExtension(FileName);
+                                var newFileName = Path.ChangeExtension(FileName, null) + idx.ToString() + Path.GetExtension(FileName);
                                 path = Path.Combine(folder, newFileName);
                                 idx++;
                             }
@@ -510,7 +510,7 @@ namespace CyriZa.Utilities.AppDomainUtils
                             var idx = 1;
                             do
                             {
-                                var newFileName = Path.GetFileNameWithoutExtension(FileName) + idx.ToString() + Path.GetExtension(FileName);
+                                var newFileName = Path.ChangeExtension(FileName, null) + idx.ToString() + Path.GetExtension(FileName);
                                 path = Path.Combine(folder, newFileName);
                                 idx++;
                             }
