@@ -1,4 +1,5 @@
 using CyriZa.CommonControls.UI.TreeConfiguration.Classes;
+using CyriZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
 using CyriZa.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 using CyriZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
@@ -66,7 +67,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms
             
 
             TreeViewNodeProvider mainElementGeometry = new TreeViewNodeProvider("Main Element Geometry",
-                new ObservableCollectionEx<CyriZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces.ITreeViewTabProvider>()
+                new ObservableCollectionEx<ITreeViewTabProvider>()
                 {
                     commonDimInView,
                     dimensioningRules,
@@ -80,7 +81,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms
             mainElementGeometry.ImageResourceName = "pack://application:,,,/CyriZa.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
             TreeViewNodeProvider smartDimensions = new TreeViewNodeProvider("Smart Dimensions",
-                new ObservableCollectionEx<CyriZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces.ITreeViewTabProvider>()
+                new ObservableCollectionEx<ITreeViewTabProvider>()
                 {
                     SmaartDimensions,
                     
@@ -92,7 +93,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms
 
             var Priority = new DimensionPriorityTabProvider();
             TreeViewNodeProvider dimensioningPriority = new TreeViewNodeProvider("Dimensioning Priority & Notes",
-                new ObservableCollectionEx<CyriZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces.ITreeViewTabProvider>()
+                new ObservableCollectionEx<ITreeViewTabProvider>()
                 {
                     Priority
                 },
@@ -102,7 +103,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms
 
             var note = new NotePositioningTabProvider();
             TreeViewNodeProvider notePositioning = new TreeViewNodeProvider("Note Positioning",
-                new ObservableCollectionEx<CyriZa.CommonControls.UI.TreeConfiguration.Classes.Interfaces.ITreeViewTabProvider>()
+                new ObservableCollectionEx<ITreeViewTabProvider>()
                 {
                     note
                 },

@@ -77,7 +77,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            var productH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78;
+            var productH78 = Properties.Resources.ApplicationData_ProductH78;
             productH78 = ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
 
             var subProduct = toolName;
@@ -106,7 +106,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         public static string GetApplicationData()
         {
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string productH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78;
+            string productH78 = Properties.Resources.ApplicationData_ProductH78;
 
             productH78 = ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
 
@@ -121,8 +121,8 @@ namespace CyriZa.Utilities.AppDomainUtils
             FileName = StringUtils.PrepareFileName(FileName);
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string productH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78;
-            string defaultSubProductH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_SubProductH78;
+            string productH78 = Properties.Resources.ApplicationData_ProductH78;
+            string defaultSubProductH78 = Properties.Resources.ApplicationData_SubProductH78;
 
             productH78 = ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
             string subProductH78 = ConfigAppDomain.GetValue("ApplicationData_SubProductH78", defaultSubProductH78);
@@ -309,7 +309,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         }
         public static string GetToolNameFolderName()
         {
-            string productH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78;
+            string productH78 = Properties.Resources.ApplicationData_ProductH78;
             return ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
         }
         public static string GetFolderNameInFolder(string FolderName, string Folder,
@@ -339,7 +339,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string productH78 = CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78;
+            string productH78 = Properties.Resources.ApplicationData_ProductH78;
 
             productH78 = ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
             var folder = productH78;
@@ -532,8 +532,8 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            var folder = Path.Combine(CyriZa.Utilities.Properties.Resources.ApplicationData_ProductH78,
-                CyriZa.Utilities.Properties.Resources.ApplicationData_SubProductH78);
+            var folder = Path.Combine(Properties.Resources.ApplicationData_ProductH78,
+                Properties.Resources.ApplicationData_SubProductH78);
 
             var path = Path.Combine(appdat, folder);
 

@@ -18,7 +18,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -32,7 +32,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -48,7 +48,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("CyriZa.Domain.LibraryPath", "").ToString();
+                return GetValue("CyriZa.Domain.LibraryPath", "");
             }
             catch { }
             return "";
@@ -58,7 +58,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -71,8 +71,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             try
             {
-                AppDomain currentDomain = AppDomain.CurrentDomain;
-                currentDomain.SetData(code, value);
+                AppDomain.CurrentDomain.SetData(code, value);
             }
             catch { }
         }
@@ -85,8 +84,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             try
             {
-                AppDomain currentDomain = AppDomain.CurrentDomain;
-                var resultValue = currentDomain.GetData(code);
+                var resultValue = AppDomain.CurrentDomain.GetData(code);
                 if (resultValue == null)
                 {
                     return defaulValue;
@@ -107,9 +105,9 @@ namespace CyriZa.Utilities.AppDomainUtils
         {
             // True when either the sub-product key or the CLT key is exactly "DOCUMENTATION"; the
             // match is case-sensitive.
-            if (GetValue("ApplicationData_SubProductH78", "").ToString() == "DOCUMENTATION")
+            if (GetValue("ApplicationData_SubProductH78", "") == "DOCUMENTATION")
                 return true;
-            else if (GetValue("ApplicationData_SubProductH78CLT", "").ToString() == "DOCUMENTATION")
+            else if (GetValue("ApplicationData_SubProductH78CLT", "") == "DOCUMENTATION")
             {
                 return true;
             }
@@ -121,7 +119,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         public static Boolean IsWoodFramingClt()
         {
             // Only the sub-product key is checked, not the CLT key.
-            if (GetValue("ApplicationData_SubProductH78", "").ToString() == "CLT" || GetValue("ApplicationData_SubProductH78", "").ToString() == "OAK")
+            if (GetValue("ApplicationData_SubProductH78", "") == "CLT" || GetValue("ApplicationData_SubProductH78", "") == "OAK")
                 return true;
             else
                 return false;
@@ -175,7 +173,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -184,12 +182,12 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -199,7 +197,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.DisplayVersion", "");
         }
         public static void SetComponentProgramDataForlder(string programDataForlder)
         {
@@ -208,7 +206,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH78.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH78.ProgramDataForlder", "");
         }
         public static void ShowHelp()
         {

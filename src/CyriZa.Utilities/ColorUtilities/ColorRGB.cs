@@ -45,8 +45,7 @@ namespace CyriZa.Utilities.ColorUtilities
         /// </summary>
         public static implicit operator Color(ColorRGB rgb)
         {
-            return Color.FromArgb((Int32)(rgb.A), (Int32)(rgb.R),
-                                  (Int32)(rgb.G), (Int32)(rgb.B));
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)

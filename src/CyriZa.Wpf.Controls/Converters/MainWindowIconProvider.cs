@@ -45,7 +45,7 @@ namespace CyriZa.Wpf.Controls.Converters
             _platforms = new BitmapImage(new Uri("pack://application:,,,/CyriZa.Wpf.Controls;component/Resources/default_icon16.ico", UriKind.RelativeOrAbsolute));
         }
 
-        public override object ProvideValue(System.IServiceProvider serviceProvider)
+        public override object ProvideValue(IServiceProvider serviceProvider)
         {
             // Not thread-safe: two first calls at once could each build an instance, which only
             // costs a second set of bitmaps.
@@ -63,9 +63,7 @@ namespace CyriZa.Wpf.Controls.Converters
         {
             try
             {
-                System.Windows.Media.Imaging.BitmapImage resultIcon = _default;
-
-                resultIcon = _default;
+                BitmapImage resultIcon = _default;
                 
                 // A Window argument also gets its Icon set as a side effect; any other value only
                 // receives the icon as the return value.

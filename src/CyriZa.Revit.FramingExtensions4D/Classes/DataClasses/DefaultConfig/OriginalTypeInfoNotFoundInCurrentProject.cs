@@ -19,7 +19,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         }
 
         public OriginalTypeInfoNotFoundInCurrentProject(
-            CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+            SerializedType commonTypeInfo)
         {
             TypeName = commonTypeInfo.TypeName;
             TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -67,11 +67,9 @@ namespace CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
                     commonTypeInfo.TypeUID == TypeUID);
         }
 
-        public bool IsEqaulTo(CyriZa.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public bool IsEqaulTo(SerializedType commonTypeInfo)
         {
-            // The cast to object makes the null test a reference check, bypassing any equality
-            // operator SerializedType might define.
-            return (object)commonTypeInfo != null &&
+            return commonTypeInfo != null &&
                    (commonTypeInfo.TypeName == TypeName &&
                     commonTypeInfo.TypeFamilyName == TypeFamilyName &&
                     commonTypeInfo.TypeUID == TypeUID);

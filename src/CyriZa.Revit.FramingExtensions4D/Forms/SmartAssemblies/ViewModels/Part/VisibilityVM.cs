@@ -95,7 +95,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.ViewModels.Part
         {
             try
             {
-                if (((!Side && !Back)))
+                if (!Side && !Back)
                 {
                     if (IsMainGeomentryFrontReadOnly)
                         IsMainGeomentryFrontReadOnly = false;
@@ -123,8 +123,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.SmartAssemblies.ViewModels.Part
         /// </summary>
         public VisibilityVM GetCopy()
         {
-            var copy = (VisibilityVM)MemberwiseClone();
-            return copy;
+            return (VisibilityVM)MemberwiseClone();
         }
     }
 }

@@ -85,7 +85,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         {
             // Every Build call makes a new tab. Objects held by the builder, such as the data
             // context, are handed to each tab that is built.
-            var result = new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
+            return new TreeViewTabProviderWithAddRemove(_addTabAction, _removeTabAction)
             {
                 TAG = this._tagName,
                 DisplayName = this._displayName,
@@ -94,8 +94,6 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
                 GroupBoxDisplayName = this._groupBoxDisplayName,
                 Data = this._dataContext,
             };
-
-            return result;
         }
     }
 
