@@ -35,7 +35,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             // Detached first, so this handler runs only once.
             Closing -= ViewClosing;
             
-            var vm = ((ConfigurationSettingsMainViewModel)DataContext);
+            var vm = (ConfigurationSettingsMainViewModel)DataContext;
             
             vm.Close -= CloseView;
             // Tells the view model the dialog was cancelled. Close is already unsubscribed, so

@@ -44,7 +44,7 @@ namespace CyriZa.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             Closing -= ViewClosing;
             
             ((DimensionConfigurationMainViewModel)DataContext).Close -= CloseView;
-            (((DimensionConfigurationMainViewModel)DataContext)).CloseView(false);
+            ((DimensionConfigurationMainViewModel)DataContext).CloseView(false);
 
             DialogResult = false;
             // Clears the binding source after the view model has been notified.
