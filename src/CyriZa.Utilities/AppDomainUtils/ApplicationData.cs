@@ -52,9 +52,7 @@ namespace CyriZa.Utilities.AppDomainUtils
             subProductH78 = ConfigAppDomain.GetValue("ApplicationData_SubProductH78_HACK", subProductH78);
             var folder = Path.Combine(productH78, subProductH78);
 
-            var path = Path.Combine(appdat, folder);
-
-            return path;
+            return Path.Combine(appdat, folder);
         }
 
         public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
@@ -99,9 +97,7 @@ namespace CyriZa.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
             var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var path = Path.Combine(appData, t4rName, toolWithVersionName);
-
-            return path;
+            return Path.Combine(appData, t4rName, toolWithVersionName);
         }
         public static string GetApplicationData()
         {
@@ -110,9 +106,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
             productH78 = ConfigAppDomain.GetValue("ApplicationData_ProductH78", productH78);
 
-            var path = Path.Combine(appdat, productH78);
-
-            return path;
+            return Path.Combine(appdat, productH78);
         }
         public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
         {
@@ -468,9 +462,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var path = Path.Combine(appdat, subFolder);
-            var fullName = GetFullPath(path, sFileName, FileExistsAction.None);
-
-            return fullName;
+            return GetFullPath(path, sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -644,8 +636,7 @@ namespace CyriZa.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string fullName = ApplicationData.GetFileName(sFileName, false);
-            return fullName;
+            return ApplicationData.GetFileName(sFileName, false);
         }
 
         public static void RenameFile(string pathOld, string pathNew)
@@ -714,9 +705,7 @@ namespace CyriZa.Utilities.AppDomainUtils
             var subFolder = Path.Combine(productFolder, subProductFolder);
 
             var appdat = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var path = Path.Combine(appdat, subFolder);
-
-            return path;
+            return Path.Combine(appdat, subFolder);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
